@@ -10,6 +10,7 @@ namespace Ixtelin.GamerAIOUI.Tests
     /// Logging job: the shipped config.log4net sends the banner and every Debug line to
     /// LogPath/Application/LogFileName.
     /// </summary>
+    [Collection("log4net")]
     public class LoggingTests
     {
         [Fact]
