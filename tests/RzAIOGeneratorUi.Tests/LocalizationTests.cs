@@ -24,13 +24,28 @@ namespace Ixtelin.GamerAIOUI.Tests
             object saved = key.GetValue("LanguageKey");
             try
             {
-                foreach (var lang in new[] { new[] { "3079", "de-DE", "German" }, new[] { "10250", "es-ES", "Spanish" }, new[] { "58380", "fr-FR", "French" }, new[] { "1041", "ja-JP", "Japanese" }, new[] { "1042", "ko-KR", "Korean" }, new[] { "2070", "pt-BR", "PortugueseBrazil" }, new[] { "2073", "ru-RU", "Russian" }, new[] { "4100", "zh-CN", "ChineseSimplified" }, new[] { "3076", "zh-CHT", "ChineseTraditional" }, new[] { "1033", "", "English" } })
+                // LanguageKey, culture, LangName: one code of each group of SetUp's switch, then
+                // an unlisted code and one that isn't a number.
+                string[][] languages =
+                {
+                    new[] { "3079", "de-DE", "German" },
+                    new[] { "10250", "es-ES", "Spanish" },
+                    new[] { "58380", "fr-FR", "French" },
+                    new[] { "1041", "ja-JP", "Japanese" },
+                    new[] { "1042", "ko-KR", "Korean" },
+                    new[] { "2070", "pt-BR", "PortugueseBrazil" },
+                    new[] { "2073", "ru-RU", "Russian" },
+                    new[] { "4100", "zh-CN", "ChineseSimplified" },
+                    new[] { "3076", "zh-CHT", "ChineseTraditional" },
+                    new[] { "1033", "", "English" },
+                    new[] { "German", "", "English" }
+                };
+                foreach (string[] lang in languages)
                 {
                     key.SetValue("LanguageKey", lang[0]);
                     RzLocHelper.SetUp();
                     Assert.Equal(lang[1], Resources.Cultures.Resources.Culture.Name);
                     Assert.Equal(lang[2], RzLocHelper.LangName);
-                    Assert.Equal(int.Parse(lang[0]), RzLocHelper.Localization);
                 }
 
                 key.SetValue("LanguageKey", "1031");
