@@ -106,7 +106,7 @@ namespace Ixtelin.GamerAIOUI.Tests
         /// <summary>
         /// A file of src/, found from the test's own folder.
         /// </summary>
-        internal static string Source(string name)
+        private static string Source(string name)
         {
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(Path.Combine(dir.FullName, "src"), "RzAIOGeneratorUi.csproj")))
