@@ -10,8 +10,6 @@ using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Xunit;
 
-using Ixtelin.GamerAIOUI.Resources.Cultures;
-
 namespace Ixtelin.GamerAIOUI.Tests
 {
     /// <summary>
