@@ -137,8 +137,8 @@ namespace Ixtelin.GamerAIOUI
                 this.pnlContents.Children.Clear();
                 RzLog.Instance.Debug("[{0}] - {1} : Start FillCheckboxList", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
 
-                // Panel children are read back by position against AIOCreationInfoList in
-                // CheckSelectedDevices.
+                // Each checkbox keeps the index of its entry in AIOCreationInfoList in its Tag, which
+                // CheckSelectedDevices reads back.
                 for (int i = 0; i < list.Count; i++)
                 {
                     CheckBox cb = new CheckBox();
@@ -146,6 +146,7 @@ namespace Ixtelin.GamerAIOUI
 
                     // No localization is needed.
                     cb.Content = AIOCreationInfoList[i].DeviceName;
+                    cb.Tag = i;
                     cb.Foreground = Brushes.White;
                     cb.HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch;
 
@@ -211,6 +212,7 @@ namespace Ixtelin.GamerAIOUI
                 CheckBox cb = this.pnlContents.Children[i] as CheckBox;
                 if (null != cb)
                 {
+                    int index = (int)cb.Tag;
                     // CheckBox ckeck if null
                     bool? bChecked = cb.IsChecked;
                     if (bChecked == true)
@@ -220,17 +222,17 @@ namespace Ixtelin.GamerAIOUI
 
                         // The entry is read, changed and written back, so the flag is stored
                         // whether AIOCreationInfo is a value or a reference type.
-                        AIOCreationInfo info = AIOCreationInfoList[i];
+                        AIOCreationInfo info = AIOCreationInfoList[index];
                         info.bSelected = true;
-                        AIOCreationInfoList[i] = info;
+                        AIOCreationInfoList[index] = info;
 
                         RzLog.Instance.Debug("[{0}] - {1} : {2} is selected", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name, info.DeviceName);
                     }
                     else
                     {
-                        AIOCreationInfo info = AIOCreationInfoList[i];
+                        AIOCreationInfo info = AIOCreationInfoList[index];
                         info.bSelected = false;
-                        AIOCreationInfoList[i] = info;
+                        AIOCreationInfoList[index] = info;
                     }
                 }
 
