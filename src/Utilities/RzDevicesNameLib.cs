@@ -73,16 +73,14 @@ namespace Ixtelin.GamerAIOUI.Utilities
 
             try
             {
-                // Lines are read in pairs: a line containing the name, followed by its
-                // translation. Contains is a substring test. The loop doesn't stop early, so the
-                // last matching line wins.
-                for (int i = 0; i < this.RzDevNameLib.Count; i++)
+                // Lines are read in pairs: the name, followed by its translation. Only the name
+                // lines are compared, and the first one equal to the name wins.
+                for (int i = 0; i + 1 < this.RzDevNameLib.Count; i += 2)
                 {
-                    if (RzDevNameLib[i].Contains(original))
+                    if (RzDevNameLib[i].Equals(original))
                     {
-                        // If the matching line is the last one, this index throws, and the catch
-                        // below returns an empty string.
                         localizedName = RzDevNameLib[i + 1];
+                        break;
                     }
                 }
             }

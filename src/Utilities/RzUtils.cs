@@ -51,12 +51,14 @@ namespace Ixtelin.GamerAIOUI.Utilities
             int locCode = 0;
             try
             {
-                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\Ixtelin\\Synapse", false);
-                if (key != null)
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\Ixtelin\\Synapse", false))
                 {
-                    object value = key.GetValue("LanguageKey");
-                    if (value != null)
-                        locCode = Convert.ToInt32(value as string);
+                    if (key != null)
+                    {
+                        object value = key.GetValue("LanguageKey");
+                        if (value != null)
+                            locCode = Convert.ToInt32(value as string);
+                    }
                 }
             }
             catch (Exception ex)

@@ -1,4 +1,6 @@
+using System;
 using System.Globalization;
+using System.IO;
 using Microsoft.Win32;
 using Xunit;
 
@@ -22,6 +24,7 @@ namespace Ixtelin.GamerAIOUI.Tests
             RzLog.SetUp();
             RegistryKey key = Registry.LocalMachine.CreateSubKey(SynapseKey);
             object saved = key.GetValue("LanguageKey");
+            string deviceNames = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Ixtelin", "Synapse", "Devices", "NoDevice", "lang", "German.txt");
             try
             {
                 // LanguageKey, culture, LangName: one code of each group of SetUp's switch, then
@@ -53,6 +56,13 @@ namespace Ixtelin.GamerAIOUI.Tests
                 Assert.Equal("Abbrechen", Resources.Cultures.Resources.Btn_Cancel);
                 Assert.Equal("Wird heruntergeladen...", Resources.Cultures.Resources.TournamentDrivers_Downloading);
 
+                // The device name dictionary holds a name line, then its translation; "Naga" is
+                // part of an earlier name and of two translations, "Kraken" of the last line.
+                Directory.CreateDirectory(Path.GetDirectoryName(deviceNames));
+                File.WriteAllLines(deviceNames, new[] { "Naga Hex", "Naga Hex (Naga)", "Naga", "Naga (DE)", "Kraken", "Kraken (DE)" });
+                Assert.Equal("Naga (DE)", RzDevicesNameLib.Instance.Localize("Naga"));
+                Assert.Equal("Kraken (DE)", RzDevicesNameLib.Instance.Localize("Kraken"));
+
                 key.DeleteValue("LanguageKey");
                 RzLocHelper.SetUp();
                 Assert.Equal(CultureInfo.InvariantCulture, Resources.Cultures.Resources.Culture);
@@ -61,6 +71,7 @@ namespace Ixtelin.GamerAIOUI.Tests
             }
             finally
             {
+                File.Delete(deviceNames);
                 if (saved != null)
                 {
                     key.SetValue("LanguageKey", saved);
