@@ -122,11 +122,11 @@ namespace Ixtelin.GamerAIOUI.Utilities
                         LangName = "English";
                         break;
                 }
-                RzLog.Instance.Debug("[{0}] - {1} : Loc = {2}, set up successfully ", (object)System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, (object)System.Reflection.MethodBase.GetCurrentMethod().Name, (object)RzLocHelper.Localization);
+                RzLog.Instance.Debug("[{0}] - {1} : Loc = {2}, set up successfully ", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, System.Reflection.MethodBase.GetCurrentMethod().Name, RzLocHelper.Localization);
             }
             catch (Exception ex)
             {
-                RzLog.Instance.Debug("[{0}] - {1} : {2}", (object)System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, (object)System.Reflection.MethodBase.GetCurrentMethod().Name, (object)ex);
+                RzLog.Instance.Debug("[{0}] - {1} : {2}", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
             }
         }
 

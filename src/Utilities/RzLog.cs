@@ -80,7 +80,6 @@ namespace Ixtelin.GamerAIOUI.Utilities
         /// </summary>
         public static void Configure(string logpath, string application, string logfilename, string configname)
         {
-            var username = Environment.UserName;
             log4net.GlobalContext.Properties["LogPath"] = logpath;
             log4net.GlobalContext.Properties["Application"] = application;
             log4net.GlobalContext.Properties["LogFileName"] = logfilename;

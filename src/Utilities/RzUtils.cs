@@ -22,12 +22,11 @@ namespace Ixtelin.GamerAIOUI.Utilities
                 // stream is null and the Icon constructor throws, which ends up returning null
                 // here.
                 System.IO.Stream iconStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("Ixtelin.UpdateManagerUI.Resources.Ixtelin_Application.ico");
-                System.Drawing.Icon retIcon = new System.Drawing.Icon(iconStream);
-                return retIcon;
+                return new System.Drawing.Icon(iconStream);
             }
             catch (Exception ex)
             {
-                RzLog.Instance.Debug("[{0}] - {1} : {2}", (object)System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, (object)System.Reflection.MethodBase.GetCurrentMethod().Name, (object)ex);
+                RzLog.Instance.Debug("[{0}] - {1} : {2}", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
                 return null;
             }
         }
@@ -38,8 +37,7 @@ namespace Ixtelin.GamerAIOUI.Utilities
         /// </summary>
         public static string GetProcessExeName()
         {
-            string exeFullFileName = Process.GetCurrentProcess().MainModule.FileName;
-            return exeFullFileName;
+            return Process.GetCurrentProcess().MainModule.FileName;
         }
 
         /// <summary>
@@ -63,7 +61,7 @@ namespace Ixtelin.GamerAIOUI.Utilities
             }
             catch (Exception ex)
             {
-                RzLog.Instance.Debug("[{0}] - {1} : {2}", (object)System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, (object)System.Reflection.MethodBase.GetCurrentMethod().Name, (object)ex);
+                RzLog.Instance.Debug("[{0}] - {1} : {2}", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, System.Reflection.MethodBase.GetCurrentMethod().Name, ex);
                 return 0;
             }
             return locCode;
@@ -143,7 +141,7 @@ namespace Ixtelin.GamerAIOUI.Utilities
         /// </summary>
         public static double MulDiv(int number, int numerator, int denominator)
         {
-            var ratio = (double)numerator / (double)denominator;
+            var ratio = (double)numerator / denominator;
 
             // Divides by the ratio, so at 144 DPI, MulDiv(150, 144, 96) = 150 / 1.5 = 100.
             return number / ratio;
