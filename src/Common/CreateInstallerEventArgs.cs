@@ -11,11 +11,11 @@ namespace Ixtelin.GamerAIOUI.Common
         private List<AIOCreationInfo> _AioCreationInfoList;
         private bool _bIncludeMacros;
 
-        public CreateInstallerEventArgs(List<AIOCreationInfo> aioCreationInfoList, bool b) : base()
+        public CreateInstallerEventArgs(List<AIOCreationInfo> aioCreationInfoList, bool includeMacros) : base()
         {
             // Keeps the caller's list itself, so later changes to it show through.
             this._AioCreationInfoList = aioCreationInfoList;
-            this._bIncludeMacros = b;
+            this._bIncludeMacros = includeMacros;
         }
 
         public List<AIOCreationInfo> AioCreationInfoList
